@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using mdl = melraNex.classModel;
 
 namespace melraNex
 {
