@@ -31,6 +31,7 @@ namespace melraNex
             raporGetir();
             gw_rapor.NewItemRowText = "Yeni Kayıt Eklemek İçin Tıklayınız...";
             gw_rapor.OptionsView.NewItemRowPosition = NewItemRowPosition.Top;
+            kullaniciGorunumGetir();
         }
 
         private async Task raporGetir()

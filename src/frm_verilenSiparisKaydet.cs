@@ -24,6 +24,7 @@ namespace melraNex
             this.tburunlerTableAdapter.Fill(this.ds_urunler.tburunler);
             this.tbsiparisDetayTableAdapter.Fill(this.ds_siparisDetay.tbsiparisDetay);
             gw_fisDetay.BestFitColumns();
+            kullaniciGorunumGetir();
         }
 
         private void kullaniciGorunumGetir()
@@ -96,6 +97,7 @@ namespace melraNex
         }
         private void frm_verilenSiparisKaydet_FormClosed(object sender, FormClosedEventArgs e)
         {
+            kullaniciGorunumKaydet();
         }
 
         private void kullaniciGorunumKaydet()

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace melraNex.Tests
+{
+    /// <summary>
+    /// The SQL Server stand-in on a free loopback port with a new database file, started once,
+    /// and the program's setting pointed at it; then helpers that act on the forms as a user does.
+    /// </summary>
+    static class Sunucu
+    {
+        static readonly Lazy<string> baglanti = new Lazy<string>(() =>
+        {
+            var bos = new TcpListener(IPAddress.Loopback, 0);
+            bos.Start();
+            int port = ((IPEndPoint)bos.LocalEndpoint).Port;
+            bos.Stop();
+            string dosya = Path.Combine(Path.GetTempPath(), "melraNex-test-" + Guid.NewGuid() + ".db");
+            new Thread(() => SqlServer.Program.Main(new[] { port.ToString(), dosya })) { IsBackground = true }.Start();
+            for (int i = 0; i < 100; i++, Thread.Sleep(100))
+                try { new TcpClient("127.0.0.1", port).Close(); break; } catch (SocketException) { }
+            string metin = "Data Source=127.0.0.1," + port + ";User ID=test;Password=test";
+            Properties.Settings.Default["baglanti"] = metin;
+            dalController.connectionString = metin;
+            return metin;
+        });
+
+        public static dalController Dal()
+        {
+            _ = baglanti.Value;
+            return new dalController();
+        }
+
+        public static DataTable Sorgu(string sql) => (DataTable)Dal().dataTableGetir(sql).deger;
+
+        public static T Alan<T>(object nesne, string ad) =>
+            (T)nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nesne);
+
+        public static void Cagir(object nesne, string ad, params object[] argumanlar) =>
+            nesne.GetType().GetMethod(ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nesne, argumanlar);
+
+        /// <summary>Shows the form as the program does and lets it finish loading.</summary>
+        public static T Ac<T>() where T : Form, new()
+        {
+            _ = baglanti.Value;
+            var form = new T();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Runs the action, answering each dialog it opens; returns each dialog's type and texts.</summary>
+        public static List<string> Yanitla(DialogResult cevap, Action eylem)
+        {
+            var gorulen = new List<string>();
+            using (var zaman = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                zaman.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        gorulen.Add(form.GetType().Name + ": " + string.Join(" ", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                        form.DialogResult = cevap;
+                    }
+                };
+                zaman.Start();
+                eylem();
+            }
+            return gorulen;
+        }
+
+        /// <summary>Clicks the bar or menu item with that caption.</summary>
+        public static void Tikla(Control kap, string baslik)
+        {
+            Application.DoEvents();
+            foreach (var serit in Tum(kap).OfType<ToolStrip>())
+                foreach (ToolStripItem oge in serit.Items)
+                    if (oge.Text == baslik) { oge.PerformClick(); Application.DoEvents(); return; }
+            throw new Exception(baslik + " bulunamadı");
+        }
+
+        static IEnumerable<Control> Tum(Control kap) => kap.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Tum(c)));
+
+        public static DataGridView Izgara(GridView gorunum) => gorunum.GridControl.Grid;
+
+        /// <summary>Clicks the cell: the row shown at that position, in the column of that name.</summary>
+        public static DataGridViewCell Hucre(GridView gorunum, int satir, string sutun)
+        {
+            Application.DoEvents();
+            var izgara = Izgara(gorunum);
+            izgara.CurrentCell = izgara[izgara.Columns[sutun].Index, satir];
+            Application.DoEvents();
+            return izgara.CurrentCell;
+        }
+
+        /// <summary>Types a value into the cell, as an editor commits it.</summary>
+        public static void Yaz(GridView gorunum, int satir, string sutun, object deger) => Hucre(gorunum, satir, sutun).Value = deger;
+
+        /// <summary>The position at which the grid shows the row whose column holds the value.</summary>
+        public static int Satir(GridView gorunum, string sutun, object deger)
+        {
+            Application.DoEvents();
+            var izgara = Izgara(gorunum);
+            for (int i = 0; i < izgara.RowCount; i++)
+                if (Equals(izgara[izgara.Columns[sutun].Index, i].Value?.ToString(), deger?.ToString())) return i;
+            return -1;
+        }
+
+        /// <summary>Raises a mouse event of the grid, as a click on that cell does.</summary>
+        public static void Fare(GridView gorunum, string olay, EventArgs e)
+        {
+            typeof(DataGridView).GetMethod(olay, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Izgara(gorunum), new object[] { e });
+            Application.DoEvents();
+        }
+    }
+}
