@@ -81,9 +81,9 @@ namespace DevExpress.XtraGrid
             {
                 var row = lookup.PopupView.GetFocusedDataRow();
                 if (row == null) return;
-                Close();
                 owner.SetRowCellValue(rowHandle, column, row[lookup.ValueMember]);
                 lookup.OnEditValueChanged(new SearchLookUpEdit(lookup, row[lookup.ValueMember]));
+                Close();
             }
             search.TextChanged += (s, e) => lookup.PopupView.Filter(search.Text);
             search.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Pick(); else if (e.KeyCode == Keys.Escape) Close(); };
@@ -243,7 +243,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridControl grid;
         DataView rows;
         DataRow focused, newRow;
-        bool onNewItemRow, syncing, uiPending, autoColumns;
+        bool onNewItemRow, syncing, autoColumns;
         int focusedIndex;
         GridColumn focusedColumn;
         Form lookupPopup;
@@ -399,14 +399,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Brings the DataGridView up to the rows and the focus, once the current event is over.</summary>
         internal void RefreshUi()
         {
-            if (grid == null || !View.IsHandleCreated || uiPending) return;
-            uiPending = true;
-            View.BeginInvoke((Action)UpdateUi);
+            if (grid != null && View.IsHandleCreated) View.BeginInvoke((Action)UpdateUi);
         }
 
         void UpdateUi()
         {
-            uiPending = false;
             if (rows == null || View.Columns.Count == 0) return;
             syncing = true;
             try

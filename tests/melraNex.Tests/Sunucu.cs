@@ -62,15 +62,17 @@ namespace melraNex.Tests
         }
 
         /// <summary>Runs the action, answering each dialog it opens; returns each dialog's type and texts.</summary>
-        public static List<string> Yanitla(DialogResult cevap, Action eylem)
+        public static List<string> Yanitla(DialogResult cevap, Action eylem, Action<Form> once = null)
         {
             var gorulen = new List<string>();
             using (var zaman = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 zaman.Tick += (s, e) =>
                 {
-                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !gorulen.Contains(f.GetType().Name + "#" + f.GetHashCode())).ToList())
                     {
+                        gorulen.Add(form.GetType().Name + "#" + form.GetHashCode());
+                        once?.Invoke(form);
                         gorulen.Add(form.GetType().Name + ": " + string.Join(" ", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                             .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
                         form.DialogResult = cevap;
@@ -79,14 +81,14 @@ namespace melraNex.Tests
                 zaman.Start();
                 eylem();
             }
-            return gorulen;
+            return gorulen.Where(g => !g.Contains("#")).ToList();
         }
 
         /// <summary>Clicks the bar or menu item with that caption.</summary>
         public static void Tikla(Control kap, string baslik)
         {
             Application.DoEvents();
-            foreach (var serit in Tum(kap).OfType<ToolStrip>())
+            foreach (var serit in new[] { kap }.Concat(Tum(kap)).OfType<ToolStrip>())
                 foreach (ToolStripItem oge in serit.Items)
                     if (oge.Text == baslik) { oge.PerformClick(); Application.DoEvents(); return; }
             throw new Exception(baslik + " bulunamadı");
@@ -115,8 +117,20 @@ namespace melraNex.Tests
             Application.DoEvents();
             var izgara = Izgara(gorunum);
             for (int i = 0; i < izgara.RowCount; i++)
-                if (Equals(izgara[izgara.Columns[sutun].Index, i].Value?.ToString(), deger?.ToString())) return i;
+                if (Equals(izgara[izgara.Columns[sutun].Index, i].FormattedValue, deger)) return i;
             return -1;
+        }
+
+        /// <summary>Opens the cell's search lookup with a double click and picks the row whose column holds the value.</summary>
+        public static void Sec(GridView gorunum, int satir, string sutun, string alan, object deger)
+        {
+            Hucre(gorunum, satir, sutun);
+            Fare(gorunum, "OnCellDoubleClick", new DataGridViewCellEventArgs(Izgara(gorunum).Columns[sutun].Index, satir));
+            var popup = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "LookupPopup");
+            var liste = Tum(popup).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView as GridView;
+            int bulunan = Satir(liste, alan, deger);
+            Hucre(liste, bulunan, alan);
+            Fare(liste, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, bulunan));
         }
 
         /// <summary>Raises a mouse event of the grid, as a click on that cell does.</summary>
