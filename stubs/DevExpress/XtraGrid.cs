@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
@@ -62,6 +61,8 @@ namespace DevExpress.XtraGrid
         public bool ApplyToRow { get; set; }
         public FormatConditionRuleExpression Rule { get; set; }
     }
+
+    class PrintPreviewForm : Form { }
 
     /// <summary>A search box over the lookup's rows; a double click or Enter picks one.</summary>
     class LookupPopup : Form
@@ -548,35 +549,43 @@ namespace DevExpress.XtraGrid.Views.Grid
             return set;
         }
 
-        /// <summary>Previews the visible columns and rows as they are shown, page after page.</summary>
+        /// <summary>
+        /// Previews the visible columns and rows as they are shown, on A4 pages drawn at 100 dots
+        /// per inch, so that no printer is needed.
+        /// </summary>
         public void ShowPrintPreview()
         {
             UpdateUi();
             var columns = View.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
-            int next = 0;
-            var document = new PrintDocument { DocumentName = grid.FindForm()?.Text };
-            document.BeginPrint += (s, e) => next = 0;
-            document.PrintPage += (s, e) =>
-            {
-                float scale = Math.Min(1f, e.MarginBounds.Width / (float)Math.Max(columns.Sum(c => c.Width), 1));
-                float line = View.Font.GetHeight(e.Graphics) + 4, y = e.MarginBounds.Top;
-                void Line(Func<DataGridViewColumn, string> text, Font font)
+            float scale = Math.Min(1f, 627f / Math.Max(columns.Sum(c => c.Width), 1)), line = View.Font.GetHeight() + 4;
+            var preview = new PrintPreviewForm { Text = grid.FindForm()?.Text, Size = new Size(900, 700), StartPosition = FormStartPosition.CenterParent };
+            var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            preview.Controls.Add(pages);
+            using (var bold = new Font(View.Font, FontStyle.Bold))
+                for (int next = 0; next < rows.Count || pages.Controls.Count == 0;)
                 {
-                    float x = e.MarginBounds.Left;
-                    foreach (var c in columns)
+                    var page = new Bitmap(827, 1169);
+                    using (var g = Graphics.FromImage(page))
                     {
-                        e.Graphics.DrawString(text(c), font, Brushes.Black, new RectangleF(x, y, c.Width * scale, line));
-                        x += c.Width * scale;
+                        g.Clear(Color.White);
+                        float y = 100;
+                        void Line(Func<DataGridViewColumn, string> text, Font font)
+                        {
+                            float x = 100;
+                            foreach (var c in columns)
+                            {
+                                g.DrawString(text(c), font, Brushes.Black, new RectangleF(x, y, c.Width * scale, line));
+                                x += c.Width * scale;
+                            }
+                            y += line;
+                        }
+                        Line(c => c.HeaderText, bold);
+                        for (; next < rows.Count && y + line <= 1069; next++)
+                            Line(c => View[c.Index, RowIndexOf(next)].FormattedValue?.ToString(), View.Font);
                     }
-                    y += line;
+                    pages.Controls.Add(new PictureBox { Image = page, Size = page.Size, BorderStyle = BorderStyle.FixedSingle });
                 }
-                using (var bold = new Font(View.Font, FontStyle.Bold)) Line(c => c.HeaderText, bold);
-                for (; next < rows.Count && y + line <= e.MarginBounds.Bottom; next++)
-                    Line(c => View[c.Index, RowIndexOf(next)].FormattedValue?.ToString(), View.Font);
-                e.HasMorePages = next < rows.Count;
-            };
-            using (var preview = new PrintPreviewDialog { Document = document, Width = 900, Height = 700 })
-                preview.ShowDialog(grid.FindForm());
+            using (preview) preview.ShowDialog(grid.FindForm());
         }
 
         public void ShowRibbonPrintPreview() => ShowPrintPreview();

@@ -75,7 +75,7 @@ namespace melraNex.Tests
                         once?.Invoke(form);
                         gorulen.Add(form.GetType().Name + ": " + string.Join(" ", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                             .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
-                        form.DialogResult = cevap;
+                        form.BeginInvoke((Action)(() => form.DialogResult = cevap));
                     }
                 };
                 zaman.Start();

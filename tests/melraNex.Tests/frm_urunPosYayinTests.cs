@@ -102,7 +102,7 @@ namespace melraNex.Tests
         public void Onizle_ve_Yazdir_baski_onizlemesini_acar()
         {
             var acilan = Sunucu.Yanitla(DialogResult.Cancel, () => Sunucu.Tikla(form, "Önizle ve Yazdır"));
-            Assert.StartsWith("PrintPreviewDialog", Assert.Single(acilan));
+            Assert.StartsWith("PrintPreviewForm", Assert.Single(acilan));
         }
 
         [Fact]
