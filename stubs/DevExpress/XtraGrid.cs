@@ -75,6 +75,7 @@ namespace DevExpress.XtraGrid
             Size = new Size(520, 320);
             var search = new TextBox { Dock = DockStyle.Top };
             var grid = new GridControl { Dock = DockStyle.Fill, MainView = lookup.PopupView, DataSource = lookup.DataSource };
+            lookup.PopupView.Filter("");
             grid.Grid.ReadOnly = true;
             Controls.Add(grid);
             Controls.Add(search);
@@ -411,7 +412,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 View.RowCount = rows.Count + (HasNewItemRow ? 1 : 0);
                 int row = RowIndexOf(FocusedRowHandle);
-                var column = View.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == focusedColumn) ?? View.Columns[0];
+                var columns = View.Columns.Cast<DataGridViewColumn>();
+                var column = columns.FirstOrDefault(c => c.Tag == focusedColumn) ?? columns.FirstOrDefault(c => ((GridColumn)c.Tag).OptionsColumn.AllowFocus) ?? View.Columns[0];
                 if (row >= 0 && row < View.RowCount && (View.CurrentCell?.RowIndex != row || View.CurrentCell.ColumnIndex != column.Index))
                     View.CurrentCell = View[column.Index, row];
             }
@@ -444,9 +446,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             row == null || string.IsNullOrEmpty(fieldName) || !row.Table.Columns.Contains(fieldName) || row[fieldName] is DBNull ? null : row[fieldName];
 
         /// <summary>
-        /// Moves the focus the way a click does: the column first, then the row. Leaving the
-        /// new-item row adds its row to the table; PrevFocusedRowHandle names the row left where
-        /// it stands now.
+        /// Moves the focus the way a click does: the column first, unless it takes no focus, then
+        /// the row. Leaving the new-item row adds its row to the table; PrevFocusedRowHandle names
+        /// the row left where it stands now.
         /// </summary>
         void FocusCell(int handle, GridColumn column)
         {
@@ -457,6 +459,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(previous, column));
             }
             int prevHandle = FocusedRowHandle;
+            RefreshUi();
             if (handle == prevHandle || handle == GridControl.InvalidRowHandle) return;
             var target = RowOf(handle);
             if (newRow != null)
@@ -470,7 +473,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             focused = onNewItemRow ? null : target;
             if (!onNewItemRow) focusedIndex = Math.Max(HandleOf(target), 0);
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prevHandle, FocusedRowHandle));
-            RefreshUi();
         }
 
         public int FocusedRowHandle

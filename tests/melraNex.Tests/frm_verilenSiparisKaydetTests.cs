@@ -58,6 +58,7 @@ namespace melraNex.Tests
             Ac();
             int yeni = Gw.RowCount;
             Sunucu.Sec(Gw, yeni, "colStokKodu", "Stok Kodu", "GML200-BYZ-M");
+            Assert.IsType<Guid>(Deger(Gw.FocusedRowHandle, "id"));
             Assert.Equal(new object[] { 0, 0, 0, DateTime.Today }, new[] { "Sipariş Miktar", "Talrinex Gelen", "Kalan Adet", "Sipariş Tarihi" }.Select(a => Deger(Gw.FocusedRowHandle, a) is DateTime t ? t.Date : Deger(Gw.FocusedRowHandle, a)));
             Sunucu.Yaz(Gw, yeni, "colAçıklama", "yeni stok satırı");
             Assert.Equal(new object[] { 4, "Poplin Gömlek", "BYZ", "Beyaz", "M", "GML200", "Deneme Konfeksiyon", 0 },
