@@ -79,6 +79,7 @@ namespace DevExpress.XtraGrid
             grid.Grid.ReadOnly = true;
             Controls.Add(grid);
             Controls.Add(search);
+            ActiveControl = search;
             void Pick()
             {
                 var row = lookup.PopupView.GetFocusedDataRow();
