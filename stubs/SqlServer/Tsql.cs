@@ -185,11 +185,16 @@ namespace SqlServer
                 return Convert.ToInt32(command.ExecuteScalar()) == 1;
         }
 
+        /// <summary>Only the outermost BEGIN and COMMIT reach SQLite; ROLLBACK undoes them all.</summary>
         void Transaction(string op)
         {
-            if (op == "begin" ? tranCount++ > 0 : tranCount == 0 || (op == "commit" && --tranCount > 0)) return;
-            if (op == "rollback") tranCount = 0;
-            new SqliteCommand(op, db).ExecuteNonQuery();
+            if (op == "begin")
+            {
+                if (tranCount++ > 0) return;
+            }
+            else if (tranCount == 0 || (op == "commit" && --tranCount > 0)) return;
+            else if (op == "rollback") tranCount = 0;
+            using (var command = new SqliteCommand(op, db)) command.ExecuteNonQuery();
         }
 
         /// <summary>RAISERROR(format, severity, state, args...): %s and %d are filled in order.</summary>
