@@ -272,6 +272,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         DataGridView View => grid.Grid;
         bool HasNewItemRow => OptionsView.NewItemRowPosition != NewItemRowPosition.None;
         int FirstDataRow => OptionsView.NewItemRowPosition == NewItemRowPosition.Top ? 1 : 0;
+        int NewItemRow => !HasNewItemRow ? -1 : FirstDataRow == 1 ? 0 : rows.Count;
 
         public string NewItemRowText
         {
@@ -424,13 +425,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         int HandleAt(int row)
         {
-            if (HasNewItemRow && row == (FirstDataRow == 1 ? 0 : rows.Count)) return GridControl.NewItemRowHandle;
+            if (HasNewItemRow && row == NewItemRow) return GridControl.NewItemRowHandle;
             row -= FirstDataRow;
             return row >= 0 && row < rows.Count ? row : GridControl.InvalidRowHandle;
         }
 
         int RowIndexOf(int handle) =>
-            handle == GridControl.NewItemRowHandle ? (HasNewItemRow ? (FirstDataRow == 1 ? 0 : rows.Count) : -1) : IsDataRow(handle) ? handle + FirstDataRow : -1;
+            handle == GridControl.NewItemRowHandle ? NewItemRow : IsDataRow(handle) ? handle + FirstDataRow : -1;
 
         GridColumn ColumnAt(int index) => index >= 0 && index < View.Columns.Count ? (GridColumn)View.Columns[index].Tag : null;
 
