@@ -14,7 +14,7 @@ namespace melraNex
 
         public DataTable tbsiparisDetay { get; } = tabloAdapter.Tablo("tbsiparisDetay",
             "id", typeof(Guid), "Tedarikci", typeof(string), "Sipariş Tarihi", typeof(DateTime), "Teslim Tarihi", typeof(DateTime),
-            "Stok ID", typeof(int), "Model Kodu", typeof(string), "Stok Açıklama", typeof(string), "Kısa Adı", typeof(string),
+            "Stok ID", typeof(string), "Model Kodu", typeof(string), "Stok Açıklama", typeof(string), "Kısa Adı", typeof(string),
             "Renk Kodu", typeof(string), "Renk Adı", typeof(string), "Beden", typeof(string), "Açıklama", typeof(string),
             "Sipariş Miktar", typeof(int), "Talrinex Gelen", typeof(int), "Nebim Gelen", typeof(int), "Kalan Adet", typeof(int),
             "Fazla Adet", typeof(int), "Fazla Oran", typeof(double));

@@ -12,7 +12,7 @@ namespace melraNex
         }
 
         public DataTable tburunler { get; } = tabloAdapter.Tablo("tburunler",
-            "Stok ID", typeof(int), "Stok Kodu", typeof(string), "Ürün Açıklama", typeof(string),
+            "Stok ID", typeof(string), "Stok Kodu", typeof(string), "Ürün Açıklama", typeof(string),
             "Model Kodu", typeof(string), "Renk Kodu", typeof(string), "Renk Açıklama", typeof(string),
             "Beden Kodu", typeof(string), "Tedarikci", typeof(string));
     }

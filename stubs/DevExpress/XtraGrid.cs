@@ -293,7 +293,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     int handle = HandleAt(e.RowIndex);
                     var column = ColumnAt(e.ColumnIndex);
-                    if (!syncing && !Equals(e.Value ?? "", GetRowCellValue(handle, column) ?? "")) SetRowCellValue(handle, column, e.Value);
+                    if (!syncing && !Equals(e.Value ?? "", CellValue(RowOf(handle), column?.FieldName) ?? "")) SetRowCellValue(handle, column, e.Value);
                 };
                 v.CurrentCellChanged += (s, e) =>
                 {
@@ -486,9 +486,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowCount => rows?.Count ?? 0;
         public int TopRowIndex => Math.Max(HandleAt(View.FirstDisplayedScrollingRowIndex), 0);
         public bool IsDataRow(int rowHandle) => rows != null && rowHandle >= 0 && rowHandle < rows.Count;
-        public object GetRowCellValue(int rowHandle, GridColumn column) => CellValue(RowOf(rowHandle), column?.FieldName);
+        public object GetRowCellValue(int rowHandle, GridColumn column) => RowCellValue(rowHandle, column?.FieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
-        public object GetFocusedRowCellValue(string fieldName) => CellValue(RowOf(FocusedRowHandle), fieldName);
+        public object GetFocusedRowCellValue(string fieldName) => RowCellValue(FocusedRowHandle, fieldName);
+
+        /// <summary>An empty cell reads DBNull on a data row and null on the new-item row.</summary>
+        object RowCellValue(int rowHandle, string fieldName) =>
+            CellValue(RowOf(rowHandle), fieldName) ?? (IsDataRow(rowHandle) && rows.Table.Columns.Contains(fieldName ?? "") ? DBNull.Value : null);
+
         public DataRow GetFocusedDataRow() => RowOf(FocusedRowHandle);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
 

@@ -61,7 +61,7 @@ namespace melraNex.Tests
             Assert.IsType<Guid>(Deger(Gw.FocusedRowHandle, "id"));
             Assert.Equal(new object[] { 0, 0, 0, DateTime.Today }, new[] { "Sipariş Miktar", "Talrinex Gelen", "Kalan Adet", "Sipariş Tarihi" }.Select(a => Deger(Gw.FocusedRowHandle, a) is DateTime t ? t.Date : Deger(Gw.FocusedRowHandle, a)));
             Sunucu.Yaz(Gw, yeni, "colAçıklama", "yeni stok satırı");
-            Assert.Equal(new object[] { 4, "Poplin Gömlek", "BYZ", "Beyaz", "M", "GML200", "Deneme Konfeksiyon", 0 },
+            Assert.Equal(new object[] { "4", "Poplin Gömlek", "BYZ", "Beyaz", "M", "GML200", "Deneme Konfeksiyon", 0 },
                 new[] { "Stok ID", "Stok Açıklama", "Renk Kodu", "Renk Adı", "Beden", "Model Kodu", "Tedarikci", "Nebim Gelen" }.Select(a => Deger(Gw.FocusedRowHandle, a)));
             Sunucu.Hucre(Gw, 0, "colAçıklama");
             Assert.Equal("4", Kayit("yeni stok satırı")["stokId"]);
@@ -77,7 +77,7 @@ namespace melraNex.Tests
             int satir = Bul(aciklama);
             Sunucu.Yaz(Gw, satir, "colStokKodu", stok);
             Sunucu.Hucre(Gw, satir, "colSiparişMiktar");
-            Assert.Null(Deger(satir, "Tedarikci"));
+            Assert.Equal(DBNull.Value, Deger(satir, "Tedarikci"));
         }
 
         [Fact]
