@@ -24,7 +24,7 @@ namespace DevExpress.XtraGrid
         object dataSource;
         GridView view;
 
-        internal readonly DataGridView Grid = new DataGridView
+        internal readonly EnterGrid Grid = new EnterGrid
         {
             Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             AllowUserToOrderColumns = true, RowHeadersWidth = 24
@@ -63,6 +63,15 @@ namespace DevExpress.XtraGrid
     }
 
     class PrintPreviewForm : Form { }
+
+    /// <summary>A DataGridView that lets its view take the Enter key first, in a cell or in its editor.</summary>
+    class EnterGrid : DataGridView
+    {
+        internal Func<bool> EnterKey;
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e) =>
+            e.KeyData == Keys.Enter && EnterKey != null && EnterKey() || base.ProcessDataGridViewKey(e);
+    }
 
     /// <summary>A search box over the lookup's rows; a double click or Enter picks one.</summary>
     class LookupPopup : Form
@@ -321,6 +330,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (!syncing) foreach (DataGridViewColumn c in v.Columns) ((GridColumn)c.Tag).VisibleIndex = c.DisplayIndex;
                 };
                 v.DataError += (s, e) => e.ThrowException = false;
+                v.EnterKey = EnterKey;
             }
         }
 
@@ -345,6 +355,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                     Sort = string.Join(", ", SortInfo.Select(s => "[" + s.Column.FieldName + "]" + (s.SortOrder == ColumnSortOrder.Descending ? " DESC" : "")))
                 };
                 rows.ListChanged += (s, e) => RowsChanged();
+                table.TableCleared += (s, e) =>
+                {
+                    newRow = null;
+                    View.CancelEdit();
+                };
                 focused = null;
                 RowsChanged();
             }
@@ -452,7 +467,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// the row. Leaving the new-item row adds its row to the table; PrevFocusedRowHandle names
         /// the row left where it stands now.
         /// </summary>
-        void FocusCell(int handle, GridColumn column)
+        void FocusCell(int handle, GridColumn column, bool post = false)
         {
             if (column != null && column != focusedColumn && column.OptionsColumn.AllowFocus)
             {
@@ -462,7 +477,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             int prevHandle = FocusedRowHandle;
             RefreshUi();
-            if (handle == prevHandle || handle == GridControl.InvalidRowHandle) return;
+            if (handle == prevHandle && !post || handle == GridControl.InvalidRowHandle) return;
             var target = RowOf(handle);
             if (newRow != null)
             {
@@ -475,6 +490,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             focused = onNewItemRow ? null : target;
             if (!onNewItemRow) focusedIndex = Math.Max(HandleOf(target), 0);
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prevHandle, FocusedRowHandle));
+        }
+
+        /// <summary>
+        /// Enter in the new-item row moves to its next cell that takes focus; in the last one it
+        /// posts the row, as leaving the row does, and stays on the fresh new-item row.
+        /// </summary>
+        bool EnterKey()
+        {
+            if (View.CurrentCell == null || HandleAt(View.CurrentCell.RowIndex) != GridControl.NewItemRowHandle) return false;
+            View.EndEdit();
+            var focusable = View.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Where(c => ((GridColumn)c.Tag).OptionsColumn.AllowFocus).ToList();
+            var next = focusable.SkipWhile(c => c.Index != View.CurrentCell?.ColumnIndex).Skip(1).FirstOrDefault();
+            if (next != null) View.CurrentCell = View[next.Index, NewItemRow];
+            else if (newRow != null) FocusCell(GridControl.NewItemRowHandle, (GridColumn)focusable.FirstOrDefault()?.Tag, true);
+            return true;
         }
 
         public int FocusedRowHandle

@@ -133,11 +133,13 @@ namespace melraNex.Tests
             Fare(liste, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, bulunan));
         }
 
-        /// <summary>Raises a mouse event of the grid, as a click on that cell does.</summary>
+        /// <summary>Raises a mouse or key event of the grid, as a click on that cell or a key press does.</summary>
         public static void Fare(GridView gorunum, string olay, EventArgs e)
         {
             typeof(DataGridView).GetMethod(olay, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Izgara(gorunum), new object[] { e });
             Application.DoEvents();
         }
+
+        public static void Enter(GridView gorunum) => Fare(gorunum, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
     }
 }

@@ -39,6 +39,8 @@ namespace melraNex.Tests
         [Fact]
         public void Yeni_satir_urun_secilip_birakilinca_eklenir()
         {
+            Slot(new DateTime(2027, 5, 4));
+            Sunucu.Tikla(form, "Yenile");
             Sunucu.Yaz(Gw, 0, "colTarih", new DateTime(2027, 5, 5));
             Assert.InRange(DateTime.Now.TimeOfDay - (TimeSpan)Gw.GetFocusedRowCellValue("Saat"), TimeSpan.Zero, TimeSpan.FromMinutes(1));
             Assert.Equal("ÖN", Gw.GetFocusedRowCellValue("Pozisyon"));
@@ -49,6 +51,45 @@ namespace melraNex.Tests
             Assert.Null(Kayit("id = '" + id + "'"));
             Sunucu.Hucre(Gw, 1, "colSaat");
             Assert.Equal(new object[] { new DateTime(2027, 5, 5), "PNT300", "LCV" }, new[] { "tarih", "urunKodu", "renkKodu" }.Select(s => Kayit("id = '" + id + "'")[s]));
+        }
+
+        [Fact]
+        public void Bos_tabloya_ilk_slot_Enter_ile_eklenir()
+        {
+            Sunucu.Sorgu("delete from tbkct_streamLine_urunPosYayin");
+            using (var bos = Sunucu.Ac<frm_urunPosYayin>())
+            {
+                var gw = Sunucu.Alan<GridView>(bos, "gw_rapor");
+                Sunucu.Hucre(gw, 0, "colTarih");
+                Sunucu.Izgara(gw).BeginEdit(true);
+                Sunucu.Izgara(gw).EditingControl.Text = new DateTime(2027, 1, 17).ToShortDateString();
+                for (int i = 0; i < 3; i++) Sunucu.Enter(gw);
+                Assert.Equal("colÜrünKodu", Sunucu.Izgara(gw).CurrentCell.OwningColumn.Name);
+                Sunucu.Sec(gw, 0, "colÜrünKodu", "colrenkAciklama", "Lacivert");
+                Assert.Equal(0, gw.RowCount);
+                Sunucu.Enter(gw);
+                Assert.Equal(new object[] { new DateTime(2027, 1, 17), "ÖN", "PNT300", "LCV" }, new[] { "tarih", "pozisyon", "urunKodu", "renkKodu" }.Select(s => Kayit("1 = 1")[s]));
+                Assert.Equal(DevExpress.XtraGrid.GridControl.NewItemRowHandle, gw.FocusedRowHandle);
+                Assert.Null(gw.GetFocusedRowCellValue("Id"));
+            }
+        }
+
+        [Fact]
+        public void Yenile_bekleyen_yeni_satiri_birakir_sonraki_satir_tiki_kaydeder()
+        {
+            string id = Slot(new DateTime(2027, 3, 3));
+            Sunucu.Tikla(form, "Yenile");
+            Sunucu.Yaz(Gw, 0, "colSaat", new TimeSpan(9, 30, 0));
+            Sunucu.Hucre(Gw, 0, "colTarih");
+            Sunucu.Izgara(Gw).BeginEdit(true);
+            Sunucu.Izgara(Gw).EditingControl.Text = new DateTime(2027, 3, 4).ToShortDateString();
+            int sayi = Sunucu.Sorgu("select * from tbkct_streamLine_urunPosYayin").Rows.Count;
+            Sunucu.Tikla(form, "Yenile");
+            int satir = Sunucu.Satir(Gw, "colTarih", new DateTime(2027, 3, 3).ToShortDateString());
+            Sunucu.Yaz(Gw, satir, "colPozisyon", "3.ARKA");
+            Sunucu.Hucre(Gw, 0, "colSaat");
+            Assert.Equal(sayi, Sunucu.Sorgu("select * from tbkct_streamLine_urunPosYayin").Rows.Count);
+            Assert.Equal("3.ARKA", Kayit("id = '" + id + "'")["pozisyon"]);
         }
 
         [Fact]

@@ -81,6 +81,39 @@ namespace melraNex.Tests
         }
 
         [Fact]
+        public void Bos_tabloya_ilk_satir_Enter_ile_eklenir()
+        {
+            Sunucu.Sorgu("delete from tbkct_streamLine_verilenSiparisDetay");
+            Ac();
+            Sunucu.Sec(Gw, 0, "colStokKodu", "Stok Kodu", "GML200-BYZ-M");
+            Sunucu.Enter(Gw);
+            Sunucu.Yaz(Gw, 0, "colAçıklama", "Acil");
+            for (int i = 0; i < 3; i++) Sunucu.Enter(Gw);
+            Sunucu.Yaz(Gw, 0, "colSiparişMiktar", 100);
+            for (int i = 0; i < 3; i++) Sunucu.Enter(Gw);
+            Assert.Equal(new object[] { "4", 100, 0 }, new[] { "stokId", "siparisMiktar", "gelenAdet" }.Select(s => Kayit("Acil")[s]));
+            Assert.Equal(100, Deger(0, "Kalan Adet"));
+        }
+
+        [Fact]
+        public void Stoksuz_kaydedilen_satir_tarih_degisince_ve_Yenile_sonrasi_calisir()
+        {
+            string aciklama = Guid.NewGuid().ToString("N");
+            Ac();
+            int yeni = Gw.RowCount;
+            Sunucu.Yaz(Gw, yeni, "colAçıklama", aciklama);
+            Sunucu.Hucre(Gw, yeni, "colSil");
+            Sunucu.Enter(Gw);
+            Assert.Equal("", Kayit(aciklama)["stokId"]);
+            int satir = Bul(aciklama);
+            Sunucu.Yaz(Gw, satir, "colSiparişTarihi", new DateTime(2026, 10, 1));
+            Sunucu.Hucre(Gw, satir, "colTeslimTarihi");
+            Assert.Equal(0, Deger(satir, "Nebim Gelen"));
+            Sunucu.Tikla(form, "Yenile");
+            Assert.NotEqual(-1, Bul(aciklama));
+        }
+
+        [Fact]
         public void Miktar_ve_tarih_birakilinca_Kalan_Adet_ve_Nebim_Gelen_yeniden_hesaplanir()
         {
             string aciklama = Satir("1", 50, 0, new DateTime(2026, 12, 1));
