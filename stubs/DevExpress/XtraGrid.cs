@@ -501,7 +501,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (View.CurrentCell == null || HandleAt(View.CurrentCell.RowIndex) != GridControl.NewItemRowHandle) return false;
             View.EndEdit();
             var focusable = View.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Where(c => ((GridColumn)c.Tag).OptionsColumn.AllowFocus).ToList();
-            var next = focusable.SkipWhile(c => c.Index != View.CurrentCell?.ColumnIndex).Skip(1).FirstOrDefault();
+            var next = focusable.SkipWhile(c => c.Index != View.CurrentCell.ColumnIndex).Skip(1).FirstOrDefault();
             if (next != null) View.CurrentCell = View[next.Index, NewItemRow];
             else if (newRow != null) FocusCell(GridControl.NewItemRowHandle, (GridColumn)focusable.FirstOrDefault()?.Tag, true);
             return true;
@@ -522,7 +522,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>An empty cell reads DBNull on a data row and null on the new-item row.</summary>
         object RowCellValue(int rowHandle, string fieldName) =>
-            CellValue(RowOf(rowHandle), fieldName) ?? (IsDataRow(rowHandle) && rows.Table.Columns.Contains(fieldName ?? "") ? DBNull.Value : null);
+            IsDataRow(rowHandle) && rows.Table.Columns.Contains(fieldName ?? "") ? rows[rowHandle].Row[fieldName] : CellValue(RowOf(rowHandle), fieldName);
 
         public DataRow GetFocusedDataRow() => RowOf(FocusedRowHandle);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
