@@ -23,6 +23,9 @@ namespace melraNex.Tests
     {
         static readonly Lazy<string> baglanti = new Lazy<string>(() =>
         {
+            // WinForms opens its X display first: opened while the stand-in's thread builds its new
+            // database, the display sometimes fails to open, and every form of the run with it.
+            new Control().Dispose();
             var bos = new TcpListener(IPAddress.Loopback, 0);
             bos.Start();
             int port = ((IPEndPoint)bos.LocalEndpoint).Port;
