@@ -24,10 +24,15 @@ namespace DevExpress.XtraGrid
         object dataSource;
         GridView view;
 
+        /// <summary>
+        /// The grid has its own BindingContext: Mono's DataGridView rebinds when one is first made,
+        /// which commits an open editor and moves the current cell, and a combo cell's first
+        /// drop-down asked for it.
+        /// </summary>
         internal readonly EnterGrid Grid = new EnterGrid
         {
             Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-            AllowUserToOrderColumns = true, RowHeadersWidth = 24
+            AllowUserToOrderColumns = true, RowHeadersWidth = 24, BindingContext = new BindingContext()
         };
 
         public GridControl()

@@ -93,6 +93,20 @@ namespace melraNex.Tests
         }
 
         [Fact]
+        public void Formun_ilk_Pozisyon_acilir_listesi_degeri_tutar_secilen_kaydedilir()
+        {
+            string id = Slot(new DateTime(2027, 2, 2), "3.ARKA");
+            Sunucu.Tikla(form, "Yenile");
+            Sunucu.Hucre(Gw, Sunucu.Satir(Gw, "colTarih", new DateTime(2027, 2, 2).ToShortDateString()), "colPozisyon");
+            Sunucu.Izgara(Gw).BeginEdit(true);
+            var liste = (ComboBox)Sunucu.Izgara(Gw).EditingControl;
+            Assert.Equal("3.ARKA", liste.Text);
+            liste.SelectedItem = "5.ARKA";
+            Sunucu.Hucre(Gw, 0, "colSaat");
+            Assert.Equal("5.ARKA", Kayit("id = '" + id + "'")["pozisyon"]);
+        }
+
+        [Fact]
         public void Dokunulmayan_yeni_satir_kaydedilmez()
         {
             Slot(new DateTime(2027, 1, 1));
