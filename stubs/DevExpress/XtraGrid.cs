@@ -359,11 +359,16 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     Sort = string.Join(", ", SortInfo.Select(s => "[" + s.Column.FieldName + "]" + (s.SortOrder == ColumnSortOrder.Descending ? " DESC" : "")))
                 };
-                rows.ListChanged += (s, e) => RowsChanged();
-                table.TableCleared += (s, e) =>
+                rows.ListChanged += (s, e) =>
                 {
-                    newRow = null;
-                    View.CancelEdit();
+                    // A refill (Clear, then Fill) resets the list, also on an empty table, where
+                    // Clear raises no TableCleared; it drops the pending new row and any open edit.
+                    if (e.ListChangedType == ListChangedType.Reset)
+                    {
+                        newRow = null;
+                        View.CancelEdit();
+                    }
+                    RowsChanged();
                 };
                 focused = null;
                 RowsChanged();

@@ -107,6 +107,25 @@ namespace melraNex.Tests
         }
 
         [Fact]
+        public void Bos_tabloda_gecersiz_tarih_Yenile_ve_tik_formu_bozmaz()
+        {
+            Sunucu.Sorgu("delete from tbkct_streamLine_urunPosYayin");
+            using (var bos = Sunucu.Ac<frm_urunPosYayin>())
+            {
+                var gw = Sunucu.Alan<GridView>(bos, "gw_rapor");
+                Sunucu.Hucre(gw, 0, "colTarih");
+                Sunucu.Izgara(gw).BeginEdit(true);
+                Sunucu.Izgara(gw).EditingControl.Text = "abc";
+                Assert.False(Sunucu.Izgara(gw).EndEdit());
+                Sunucu.Tikla(bos, "Yenile");
+                Assert.False(Sunucu.Izgara(gw).IsCurrentCellInEditMode);
+                var saat = Sunucu.Hucre(gw, 0, "colSaat");
+                Assert.Null(saat.Value);
+                Assert.Equal("Yeni Kayıt Eklemek İçin Tıklayınız...", saat.OwningRow.Cells["colTarih"].FormattedValue);
+            }
+        }
+
+        [Fact]
         public void Dokunulmayan_yeni_satir_kaydedilmez()
         {
             Slot(new DateTime(2027, 1, 1));
