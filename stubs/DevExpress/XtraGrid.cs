@@ -69,10 +69,20 @@ namespace DevExpress.XtraGrid
 
     class PrintPreviewForm : Form { }
 
-    /// <summary>A DataGridView that lets its view take the Enter key first, in a cell or in its editor.</summary>
+    /// <summary>
+    /// A DataGridView that lets its view take the Enter key first, in a cell or in its editor, and
+    /// hands it the characters typed on a cell that has no editor open.
+    /// </summary>
     class EnterGrid : DataGridView
     {
         internal Func<bool> EnterKey;
+        internal Action<char> KeyChar;
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            KeyChar?.Invoke(e.KeyChar);
+            base.OnKeyPress(e);
+        }
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e) =>
             e.KeyData == Keys.Enter && EnterKey != null && EnterKey() || base.ProcessDataGridViewKey(e);
@@ -81,13 +91,14 @@ namespace DevExpress.XtraGrid
     /// <summary>A search box over the lookup's rows; a double click or Enter picks one.</summary>
     class LookupPopup : Form
     {
+        readonly TextBox search = new TextBox { Dock = DockStyle.Top };
+
         public LookupPopup(GridView owner, int rowHandle, GridColumn column, RepositoryItemSearchLookUpEdit lookup)
         {
             Text = column.Caption ?? column.FieldName;
             StartPosition = FormStartPosition.Manual;
             Location = Cursor.Position;
             Size = new Size(520, 320);
-            var search = new TextBox { Dock = DockStyle.Top };
             var grid = new GridControl { Dock = DockStyle.Fill, MainView = lookup.PopupView, DataSource = lookup.DataSource };
             lookup.PopupView.Filter("");
             grid.Grid.ReadOnly = true;
@@ -105,6 +116,12 @@ namespace DevExpress.XtraGrid
             search.TextChanged += (s, e) => lookup.PopupView.Filter(search.Text);
             search.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Pick(); else if (e.KeyCode == Keys.Escape) Close(); };
             grid.Grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Pick(); };
+        }
+
+        /// <summary>A character typed on the cell, the one that opened the popup among them, goes on the search.</summary>
+        internal void Type(char key)
+        {
+            if (!char.IsControl(key)) search.AppendText(key.ToString());
         }
     }
 }
@@ -336,6 +353,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 };
                 v.DataError += (s, e) => e.ThrowException = false;
                 v.EnterKey = EnterKey;
+                v.KeyChar = key => { if (lookupPopup is LookupPopup popup && !popup.IsDisposed) popup.Type(key); };
             }
         }
 

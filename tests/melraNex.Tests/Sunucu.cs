@@ -144,5 +144,14 @@ namespace melraNex.Tests
         }
 
         public static void Enter(GridView gorunum) => Fare(gorunum, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+
+        /// <summary>Types a character on the current cell: its key down, then the character, as the window gets them.</summary>
+        public static void Tus(GridView gorunum, char tus)
+        {
+            var yol = typeof(DataGridView).GetMethod("ProcessKeyEventArgs", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (var mesaj in new[] { Message.Create(Izgara(gorunum).Handle, 0x100, (IntPtr)char.ToUpper(tus), IntPtr.Zero), Message.Create(Izgara(gorunum).Handle, 0x102, (IntPtr)tus, IntPtr.Zero) })
+                yol.Invoke(Izgara(gorunum), new object[] { mesaj });
+            Application.DoEvents();
+        }
     }
 }

@@ -67,6 +67,18 @@ namespace melraNex.Tests
             Assert.Equal("4", Kayit("yeni stok satırı")["stokId"]);
         }
 
+        [Fact]
+        public void Stok_hucresine_yazilan_ilk_tus_aranir_Enter_bulunani_secer()
+        {
+            Ac();
+            Sunucu.Hucre(Gw, Gw.RowCount, "colStokKodu");
+            Sunucu.Tus(Gw, '6');
+            var arama = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "LookupPopup").Controls.OfType<TextBox>().Single();
+            Assert.Equal("6", arama.Text);
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(arama, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.Equal("6", Deger(Gw.FocusedRowHandle, "Stok ID"));
+        }
+
         [Theory]
         [InlineData(null)]
         [InlineData(0)]
