@@ -176,6 +176,8 @@ namespace melraNex
             // The key is created here on the client, so a new row already has an Id when it is
             // first saved.
             gw_rapor.SetRowCellValue(e.RowHandle, colId, Guid.NewGuid().ToString());
+            // The save parses Tarih, so a row left without a date picked is saved for today.
+            gw_rapor.SetRowCellValue(e.RowHandle, colTarih, DateTime.Today);
             // Going through the short time string drops the seconds; at 14:37:52 the cell holds
             // 14:37.
             gw_rapor.SetRowCellValue(e.RowHandle, colSaat, TimeSpan.Parse(DateTime.Now.ToShortTimeString()));

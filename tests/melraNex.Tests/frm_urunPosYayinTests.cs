@@ -54,6 +54,17 @@ namespace melraNex.Tests
         }
 
         [Fact]
+        public void Tarihi_girilmeyen_yeni_satir_bugune_kaydedilir()
+        {
+            Slot(new DateTime(2027, 5, 6));
+            Sunucu.Tikla(form, "Yenile");
+            Sunucu.Sec(Gw, 0, "colÜrünKodu", "colrenkAciklama", "Lacivert");
+            string id = (string)Gw.GetFocusedRowCellValue("Id");
+            Sunucu.Hucre(Gw, 1, "colSaat");
+            Assert.Equal(DateTime.Today, Kayit("id = '" + id + "'")["tarih"]);
+        }
+
+        [Fact]
         public void Bos_tabloya_ilk_slot_Enter_ile_eklenir()
         {
             Sunucu.Sorgu("delete from tbkct_streamLine_urunPosYayin");
