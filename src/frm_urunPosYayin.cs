@@ -178,9 +178,9 @@ namespace melraNex
             gw_rapor.SetRowCellValue(e.RowHandle, colId, Guid.NewGuid().ToString());
             // The save parses Tarih, so a row left without a date picked is saved for today.
             gw_rapor.SetRowCellValue(e.RowHandle, colTarih, DateTime.Today);
-            // Going through the short time string drops the seconds; at 14:37:52 the cell holds
+            // Going through an hours:minutes string drops the seconds; at 14:37:52 the cell holds
             // 14:37.
-            gw_rapor.SetRowCellValue(e.RowHandle, colSaat, TimeSpan.Parse(DateTime.Now.ToShortTimeString()));
+            gw_rapor.SetRowCellValue(e.RowHandle, colSaat, TimeSpan.Parse(DateTime.Now.ToString(@"HH\:mm")));
             // The default is the first item of the position combo.
             gw_rapor.SetRowCellValue(e.RowHandle, colPozisyon, "ÖN");
             // Empty strings rather than null, because the save reads these cells with a plain

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
@@ -62,6 +64,19 @@ namespace melraNex.Tests
             string id = (string)Gw.GetFocusedRowCellValue("Id");
             Sunucu.Hucre(Gw, 1, "colSaat");
             Assert.Equal(DateTime.Today, Kayit("id = '" + id + "'")["tarih"]);
+        }
+
+        [Fact]
+        public void Yeni_satirin_saati_12_saatlik_kulturde_de_dolar()
+        {
+            var kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Sunucu.Yaz(Gw, 0, "colPozisyon", "1.ARKA");
+                Assert.InRange(DateTime.Now.TimeOfDay - (TimeSpan)Gw.GetFocusedRowCellValue("Saat"), TimeSpan.Zero, TimeSpan.FromMinutes(1));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = kultur; }
         }
 
         [Fact]
