@@ -104,6 +104,8 @@ namespace melraNex
                     _topRowIndex = gw_rapor.TopRowIndex;
 
                     raporGetir();
+                    gw_rapor.FocusedRowHandle = _focusRowHandle;
+                    gw_rapor.TopRowIndex = _topRowIndex;
                 }
                 else
                 {
@@ -204,6 +206,8 @@ namespace melraNex
                 _topRowIndex = gw_rapor.TopRowIndex;
 
                 raporGetir();
+                gw_rapor.FocusedRowHandle = _focusRowHandle;
+                gw_rapor.TopRowIndex = _topRowIndex;
             }
         }
     }

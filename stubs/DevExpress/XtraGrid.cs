@@ -542,7 +542,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public int RowCount => rows?.Count ?? 0;
-        public int TopRowIndex => Math.Max(HandleAt(View.FirstDisplayedScrollingRowIndex), 0);
+        /// <summary>The first data row shown; 0 is the very top, with the new-item row in view.</summary>
+        public int TopRowIndex
+        {
+            get => Math.Max(HandleAt(View.FirstDisplayedScrollingRowIndex), 0);
+            set
+            {
+                UpdateUi();
+                if (IsDataRow(value)) View.FirstDisplayedScrollingRowIndex = value == 0 ? 0 : RowIndexOf(value);
+            }
+        }
         public bool IsDataRow(int rowHandle) => rows != null && rowHandle >= 0 && rowHandle < rows.Count;
         public object GetRowCellValue(int rowHandle, GridColumn column) => RowCellValue(rowHandle, column?.FieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
