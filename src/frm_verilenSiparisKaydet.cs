@@ -85,7 +85,7 @@ namespace melraNex
             // has already been shown by satirKaydet.
             for (int i = 0; i < gw_fisDetay.RowCount; i++)
             {
-                if (!satirKaydet(i))
+                if (!satirKaydet(gw_fisDetay.GetVisibleRowHandle(i)))
                     return;
             }
             DevExpress.XtraEditors.XtraMessageBox.Show("Kayıt Başarılı", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

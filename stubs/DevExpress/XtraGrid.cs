@@ -552,6 +552,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (IsDataRow(value)) View.FirstDisplayedScrollingRowIndex = value == 0 ? 0 : RowIndexOf(value);
             }
         }
+        /// <summary>Rows are not grouped here, so a row's visible index is its handle.</summary>
+        public int GetVisibleRowHandle(int rowVisibleIndex) => rowVisibleIndex;
         public bool IsDataRow(int rowHandle) => rows != null && rowHandle >= 0 && rowHandle < rows.Count;
         public object GetRowCellValue(int rowHandle, GridColumn column) => RowCellValue(rowHandle, column?.FieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
