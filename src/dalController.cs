@@ -54,7 +54,8 @@ if not exists(select * from tbkct_streamLine_urunSosyalMedya where urunKodu=@uru
 else
 	Update tbkct_streamLine_urunSosyalMedya
 		set yayinTarihi=@yayinTarihi,
-            is4kCekimVar=@is4kCekimVar
+            is4kCekimVar=@is4kCekimVar,
+            guncellemeTarihi=getdate()
 		where urunKodu=@urunKodu and renkKodu=@renkKodu
 
 Commit Tran
