@@ -197,9 +197,9 @@ namespace melraNex
                     // the row unstyled instead of breaking grid painting. The designer format rule
                     // "[Talrinex Gelen] <> [Nebim Gelen]" applies the same colouring.
                     int talrinexGelen = int.Parse((gw_fisDetay.GetRowCellValue(e.RowHandle, colTalrinexGelen))?.ToString());
-                    int nedimGelen = int.Parse((gw_fisDetay.GetRowCellValue(e.RowHandle, colNebimGelen))?.ToString());
+                    int nebimGelen = int.Parse((gw_fisDetay.GetRowCellValue(e.RowHandle, colNebimGelen))?.ToString());
 
-                    if (talrinexGelen != nedimGelen)
+                    if (talrinexGelen != nebimGelen)
                     {
                         e.Appearance.BackColor = Color.LightPink;
                     }
