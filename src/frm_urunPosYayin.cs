@@ -23,7 +23,7 @@ namespace melraNex
 
         int _focusRowHandle = 0;
         int _topRowIndex = 0;
-        private void Form1_Load(object sender, EventArgs e)
+        private void frm_urunPosYayin_Load(object sender, EventArgs e)
         {
             // The catalogue is loaded before the grid so that the product lookup can resolve codes
             // when rows appear.
