@@ -129,7 +129,6 @@ namespace melraNex
                     gw_fisDetay.SetFocusedRowCellValue(colRenkKodu, dr[0]["Renk Kodu"]);
                     gw_fisDetay.SetFocusedRowCellValue(colRenkAdı, dr[0]["Renk Açıklama"]);
                     gw_fisDetay.SetFocusedRowCellValue(colBeden, dr[0]["Beden Kodu"]);
-                    gw_fisDetay.SetFocusedRowCellValue(colRenkKodu, dr[0]["Renk Kodu"]);
                     gw_fisDetay.SetFocusedRowCellValue(colModelKodu, dr[0]["Model Kodu"]);
                     gw_fisDetay.SetFocusedRowCellValue(colTedarikci, dr[0]["Tedarikci"]);
                     // The ERP received count falls back to 0 when the lookup reports failure, so
